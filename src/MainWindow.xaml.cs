@@ -28,7 +28,7 @@ namespace WPF_App_Tester
                 await AnimationHelper.Fade(image, 0.25);
                 // Fades back to full opacity over five seconds; the fade to 0.25 uses the
                 // library's default duration.
-                await AnimationHelper.Fade(image, 1, TimeSpanExtensions.Secs(5));
+                await AnimationHelper.Fade(image, 1, 5.Secs());
             }
         }
     }
