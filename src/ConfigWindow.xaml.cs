@@ -1,6 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using ScreenSaver.Helper;
 
 namespace WPF_App_Tester
 {

@@ -1,8 +1,6 @@
 using ScreenSaver.Helper;
 using ScreenSaver.Helper.ExtensionMethods;
-using System;
 using System.Windows;
-using System.Windows.Controls;
 
 
 namespace WPF_App_Tester
